@@ -764,8 +764,8 @@ namespace LEDService
         }
 
         /// <summary>
-        /// timer_loaddata is created enabled at 3000 ms, while tmrMain_led starts disabled at 1500
-        /// ms until the first load finishes.
+        /// timer_loaddata is created disabled at 3000 ms until frmMain_Load starts it, and tmrMain_led
+        /// starts disabled at 1500 ms until the first load finishes.
         /// </summary>
         private void InitializeComponent()
         {
@@ -1151,7 +1151,6 @@ namespace LEDService
             // 
             // timer_loaddata
             // 
-            this.timer_loaddata.Enabled = true;
             this.timer_loaddata.Interval = 3000;
             this.timer_loaddata.Tick += new System.EventHandler(this.timer_loaddata_Tick);
             // 

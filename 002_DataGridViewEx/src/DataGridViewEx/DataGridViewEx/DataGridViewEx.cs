@@ -40,6 +40,15 @@ namespace DataGridViewEx.DataGridViewEx
                 InvalidateColumn(columnIndex);
         }
 
+        protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            DataGridViewCheckBoxColumnHeaderCellEx headerCellEx =
+                Columns[e.ColumnIndex].HeaderCell as DataGridViewCheckBoxColumnHeaderCellEx;
+            if (headerCellEx != null)
+                headerCellEx.OnHeaderMouseClick(e);
+            base.OnColumnHeaderMouseClick(e);
+        }
+
         /// <summary>
         /// Sets every row to the given value and skips cells of another type. The header state is
         /// not updated here.

@@ -47,7 +47,7 @@ namespace QueuingManager.common
 
         /// <summary>
         /// Returns null when the file is missing or when any step throws, including the web
-        /// request, a missing response key or a failed save. Otherwise all ten keys are present,
+        /// request, a missing response key or a failed save. Otherwise all thirteen keys are present,
         /// though a value is null if its element is missing from the file.
         /// </summary>
         public static Dictionary<string, object> loadFromFile()
@@ -70,6 +70,9 @@ namespace QueuingManager.common
                     string areaids = readXmlNode(rootElm, "areaids");
                     string areaidsname = readXmlNode(rootElm, "areaidsname");
                     string speechtemplate = readXmlNode(rootElm, "speechtemplate");
+                    string leddefaulttext = readXmlNode(rootElm, "leddefaulttext");
+                    string ledsuspendtext = readXmlNode(rootElm, "ledsuspendtext");
+                    string ledstoptext = readXmlNode(rootElm, "ledstoptext");
                     // Plain concatenation, so apiurl must end with "/": "api/" +
                     // "Device/getById?id=" + "7" gives "api/Device/getById?id=7".
                     string url = apiurl + "Device/getById?id=" + deviceid;
@@ -89,7 +92,7 @@ namespace QueuingManager.common
                             {
                                 // Every key read below must be in the response. A missing key or a
                                 // null value throws and makes the whole load return null. apiurl,
-                                // deviceid and speechtemplate always come from the file.
+                                // deviceid, speechtemplate and the LED texts always come from the file.
                                 devicename = datadic["devicename"].ToString();
                                 servicecenterid = datadic["servicecenterid"].ToString();
                                 servicecentername = datadic["servicecentername"].ToString();
@@ -110,6 +113,9 @@ namespace QueuingManager.common
                                 save["devicename"] = devicename;
                                 save["apiurl"] = apiurl;
                                 save["speechtemplate"] = speechtemplate;
+                                save["leddefaulttext"] = leddefaulttext;
+                                save["ledsuspendtext"] = ledsuspendtext;
+                                save["ledstoptext"] = ledstoptext;
                                 // The refreshed values are written back before returning, so the
                                 // next start begins from them even if the service is down.
                                 saveToFile(save);
@@ -126,6 +132,9 @@ namespace QueuingManager.common
                     dict.Add("areaids", areaids);
                     dict.Add("areaidsname", areaidsname);
                     dict.Add("speechtemplate", speechtemplate);
+                    dict.Add("leddefaulttext", leddefaulttext);
+                    dict.Add("ledsuspendtext", ledsuspendtext);
+                    dict.Add("ledstoptext", ledstoptext);
 
                     return dict;
                 }
@@ -159,6 +168,9 @@ namespace QueuingManager.common
             addTextNode(XMLDom, rootNode, "deviceid", dict.ContainsKey("deviceid") ? dict["deviceid"].ToString() : "");
             addTextNode(XMLDom, rootNode, "devicename", dict.ContainsKey("devicename") ? dict["devicename"].ToString() : "");
             addTextNode(XMLDom, rootNode, "speechtemplate", dict.ContainsKey("speechtemplate") ? dict["speechtemplate"].ToString() : "");
+            addTextNode(XMLDom, rootNode, "leddefaulttext", dict.ContainsKey("leddefaulttext") ? dict["leddefaulttext"].ToString() : "");
+            addTextNode(XMLDom, rootNode, "ledsuspendtext", dict.ContainsKey("ledsuspendtext") ? dict["ledsuspendtext"].ToString() : "");
+            addTextNode(XMLDom, rootNode, "ledstoptext", dict.ContainsKey("ledstoptext") ? dict["ledstoptext"].ToString() : "");
             XMLDom.Save(filePath);
         }
     }
