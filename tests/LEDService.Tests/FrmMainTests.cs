@@ -26,11 +26,19 @@ namespace LEDService.Tests
             Hall.Get<ToolStripItem>(main, name).PerformClick();
         }
 
-        private static frmMain Started(Hall hall)
+        /// <summary>The main form shown with saved settings.</summary>
+        private static frmMain Shown(Hall hall)
         {
             hall.SaveSettings();
             frmMain main = new frmMain();
             main.Show();
+            return main;
+        }
+
+        /// <summary>The main form shown with saved settings, once its start-up load has run.</summary>
+        private static frmMain Started(Hall hall)
+        {
+            frmMain main = Shown(hall);
             Hall.Pump(() => !Hall.Get<System.Windows.Forms.Timer>(main, "timer_loaddata").Enabled);
             return main;
         }
@@ -59,10 +67,8 @@ namespace LEDService.Tests
         public void StartsWithSavedSettingsRefreshedFromTheServer()
         {
             using (Hall hall = new Hall())
-            using (frmMain main = new frmMain())
+            using (frmMain main = Shown(hall))
             {
-                hall.SaveSettings();
-                main.Show();
                 Assert.Equal("市民服务中心", Hall.Get<ToolStripStatusLabel>(main, "toolStripStatus_hallname").Text);
                 Assert.Equal(new[] { "系统首页" }, Tabs(main));
                 Assert.Equal("服务运行中", Hall.Get<Label>(main, "lbl_servicestate").Text);
@@ -215,10 +221,8 @@ namespace LEDService.Tests
         public void HomeAndDemoTabsOpenOncePerTitle()
         {
             using (Hall hall = new Hall())
-            using (frmMain main = new frmMain())
+            using (frmMain main = Shown(hall))
             {
-                hall.SaveSettings();
-                main.Show();
                 Click(main, "toolStripButton_home");
                 Click(main, "toolStripButton_demo");
                 Click(main, "ToolStripMenuItem_demo");
@@ -230,10 +234,8 @@ namespace LEDService.Tests
         public void TrayMenuHidesAndShowsTheMainForm()
         {
             using (Hall hall = new Hall())
-            using (frmMain main = new frmMain())
+            using (frmMain main = Shown(hall))
             {
-                hall.SaveSettings();
-                main.Show();
                 Click(main, "menuItem_Hide");
                 Assert.False(main.Visible);
                 Click(main, "menuItem_Show");
