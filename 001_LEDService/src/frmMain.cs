@@ -113,13 +113,18 @@ namespace LEDService
         private void timer_loaddata_Tick(object sender, EventArgs e)
         {
             // One-shot start-up load. The timer is stopped and disposed so it never ticks again.
-            // If getWindowsList throws, the exception leaves this handler before tmrMain_led is
-            // started.
+            // tmrMain_led is started even if getWindowsList throws; 重置LED writes the signs later.
             timer_loaddata.Stop();
             timer_loaddata.Enabled = false;
             timer_loaddata.Dispose();
 
-            getWindowsList(apiurl, servicecenterid, areaids);
+            try
+            {
+                getWindowsList(apiurl, servicecenterid, areaids);
+            }
+            catch (Exception)
+            {
+            }
 
             tmrMain_led.Enabled = true;
             tmrMain_led.Start();
@@ -508,10 +513,11 @@ namespace LEDService
             Exit();
         }
 
-        //退出菜单---2--FormClosed--
-        private void frmMain_FormClosed(object sender, FormClosedEventArgs e){
+        //退出菜单---2--FormClosing--
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e){
 
-            // FormClosed cannot cancel the close. Choosing Cancel only skips ExitThread.
+            // The close is cancelled, so Cancel keeps the form open and OK exits through ExitThread.
+            e.Cancel = true;
             Exit();
         }
 
@@ -520,7 +526,7 @@ namespace LEDService
         {
             // Toggles between hidden in the tray and shown. Because the form is not in the
             // taskbar, hiding leaves only the tray icon.
-            if (this.WindowState != FormWindowState.Minimized)
+            if (this.Visible && this.WindowState != FormWindowState.Minimized)
             {
                 this.WindowState = FormWindowState.Minimized;
                 this.HideMainForm();
@@ -732,6 +738,10 @@ namespace LEDService
                                         windownames += text1;
                                     }
                                     die_led_Names.Add("LED编号：" + ledcode + "窗口号：" + windownames);
+                                }
+                                else
+                                {
+                                    LEDManager.close(ledcode);
                                 }
                             }
                         }
@@ -1189,7 +1199,7 @@ namespace LEDService
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "政务大厅综合管理系统";
             this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMain_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
             this.Load += new System.EventHandler(this.frmMain_Load);
             this.Resize += new System.EventHandler(this.frmMain_Resize);
             this.menuMain.ResumeLayout(false);

@@ -52,6 +52,12 @@ namespace LEDService.Tests
                 grid.Click(0, 0);
                 grid.Click(0, 1);
                 Assert.Equal(CheckState.Unchecked, column.HeaderCellEx.CheckedAllState);
+
+                grid.ReadOnly = true;
+                grid.Click(0, 0);
+                grid.Click(0, -1);
+                Assert.Equal(new object[] { false, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                Assert.Equal(CheckState.Unchecked, column.HeaderCellEx.CheckedAllState);
             });
         }
 

@@ -136,6 +136,11 @@ namespace LEDService.Tests
                     Assert.Equal("LED编号：5窗口号：AB", Panel(main)[2]);
                     Assert.True(main.tmrMain_led.Enabled);
                 }
+
+                // A window without a ledcode fails the load, and the live updates start all the same.
+                hall.Windows("{\"id\":106,\"servicecenterid\":10,\"areaid\":-100,\"status\":1}");
+                using (frmMain main = Started(hall))
+                    Assert.True(main.tmrMain_led.Enabled);
             }
         }
 
@@ -281,6 +286,7 @@ namespace LEDService.Tests
                 Assert.True(Exits(hall, "OK", main => Click(main, "toolStripButton9")));
                 Assert.True(Exits(hall, "OK", main => Click(main, "menuItem_Exit")));
                 Assert.Equal(new[] { question }, hall.Asked);
+                Assert.False(Exits(hall, "Cancel", main => main.Close()));
                 Assert.True(Exits(hall, "OK", main => main.Close()));
                 Assert.Equal(new[] { question }, hall.Asked);
                 Assert.True(Exits(hall, "OK", main => Click(main, "menuMain_System_Exit")));

@@ -48,6 +48,20 @@ namespace LEDService.Tests
         }
 
         [Fact]
+        public void LoadFromFileKeepsTheFileValuesWhenTheServerAnswerLacksAKey()
+        {
+            using (Hall hall = new Hall())
+            {
+                hall.SaveSettings();
+                Config.loadFromFile();
+                File.WriteAllText(hall.DataFile, "{\"devices\":[{\"id\":\"1\"}],\"windows\":[]}");
+                var settings = Config.loadFromFile();
+                Assert.Equal("10", settings["servicecenterid"]);
+                Assert.Equal("-100,-99", settings["areaids"]);
+            }
+        }
+
+        [Fact]
         public void LoadFromFileGivesNullWithoutAFile()
         {
             using (new Hall())

@@ -46,9 +46,9 @@ namespace QueuingManager.common
         }
 
         /// <summary>
-        /// Returns null when the file is missing or when any step throws, including the web
-        /// request, a missing response key or a failed save. Otherwise all thirteen keys are present,
-        /// though a value is null if its element is missing from the file.
+        /// Returns null when the file is missing or cannot be read. Otherwise all thirteen keys are
+        /// present, though a value is null if its element is missing from the file. A failed web
+        /// request, a missing response key or a failed save leaves the values from the file in place.
         /// </summary>
         public static Dictionary<string, object> loadFromFile()
         {
@@ -76,51 +76,59 @@ namespace QueuingManager.common
                     // Plain concatenation, so apiurl must end with "/": "api/" +
                     // "Device/getById?id=" + "7" gives "api/Device/getById?id=7".
                     string url = apiurl + "Device/getById?id=" + deviceid;
-                    HttpRequestUtils HttpRequestUtils = new HttpRequestUtils();
-                    Dictionary<string, object> getFunctionDic = HttpRequestUtils.GetFunction(url);
-                    // Only code 1 takes the server values. Any other code keeps the values from
-                    // the file. A missing "code" key throws, so the whole load returns null.
-                    if (Convert.ToInt16(getFunctionDic["code"]) == 1)
+                    try
                     {
-                        string datastr = getFunctionDic["data"].ToString();
-                        if (datastr != "")
+                        HttpRequestUtils HttpRequestUtils = new HttpRequestUtils();
+                        Dictionary<string, object> getFunctionDic = HttpRequestUtils.GetFunction(url);
+                        // Only code 1 takes the server values. Any other code keeps the values from
+                        // the file, and so does a failed request or a missing "code" key.
+                        if (Convert.ToInt16(getFunctionDic["code"]) == 1)
                         {
-                            Dictionary<string, object> datadic =
-                                Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, object>>(datastr);
-
-                            if (datadic != null)
+                            string datastr = getFunctionDic["data"].ToString();
+                            if (datastr != "")
                             {
-                                // Every key read below must be in the response. A missing key or a
-                                // null value throws and makes the whole load return null. apiurl,
-                                // deviceid, speechtemplate and the LED texts always come from the file.
-                                devicename = datadic["devicename"].ToString();
-                                servicecenterid = datadic["servicecenterid"].ToString();
-                                servicecentername = datadic["servicecentername"].ToString();
-                                floorid = datadic["floorid"].ToString();
-                                floorname = datadic["floorname"].ToString();
-                                // The server names differ from the file: centerareaids maps to
-                                // areaids, and floorarea maps to areaidsname.
-                                areaids = datadic["centerareaids"].ToString();
-                                areaidsname = datadic["floorarea"].ToString();
-                                Dictionary<string, object> save = new Dictionary<string, object>();
-                                save["servicecenterid"] = servicecenterid;
-                                save["servicecentername"] = servicecentername;
-                                save["floorid"] = floorid;
-                                save["floorname"] = floorname;
-                                save["areaids"] = areaids;
-                                save["areaidsname"] = areaidsname;
-                                save["deviceid"] = deviceid;
-                                save["devicename"] = devicename;
-                                save["apiurl"] = apiurl;
-                                save["speechtemplate"] = speechtemplate;
-                                save["leddefaulttext"] = leddefaulttext;
-                                save["ledsuspendtext"] = ledsuspendtext;
-                                save["ledstoptext"] = ledstoptext;
-                                // The refreshed values are written back before returning, so the
-                                // next start begins from them even if the service is down.
-                                saveToFile(save);
+                                Dictionary<string, object> datadic =
+                                    Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, object>>(datastr);
+
+                                if (datadic != null)
+                                {
+                                    // Every key read below must be in the response. A missing key or a
+                                    // null value throws: the file is not written, and that key and those
+                                    // after it keep their values from the file. apiurl, deviceid,
+                                    // speechtemplate and the LED texts always come from the file.
+                                    devicename = datadic["devicename"].ToString();
+                                    servicecenterid = datadic["servicecenterid"].ToString();
+                                    servicecentername = datadic["servicecentername"].ToString();
+                                    floorid = datadic["floorid"].ToString();
+                                    floorname = datadic["floorname"].ToString();
+                                    // The server names differ from the file: centerareaids maps to
+                                    // areaids, and floorarea maps to areaidsname.
+                                    areaids = datadic["centerareaids"].ToString();
+                                    areaidsname = datadic["floorarea"].ToString();
+                                    Dictionary<string, object> save = new Dictionary<string, object>();
+                                    save["servicecenterid"] = servicecenterid;
+                                    save["servicecentername"] = servicecentername;
+                                    save["floorid"] = floorid;
+                                    save["floorname"] = floorname;
+                                    save["areaids"] = areaids;
+                                    save["areaidsname"] = areaidsname;
+                                    save["deviceid"] = deviceid;
+                                    save["devicename"] = devicename;
+                                    save["apiurl"] = apiurl;
+                                    save["speechtemplate"] = speechtemplate;
+                                    save["leddefaulttext"] = leddefaulttext;
+                                    save["ledsuspendtext"] = ledsuspendtext;
+                                    save["ledstoptext"] = ledstoptext;
+                                    // The refreshed values are written back before returning, so the
+                                    // next start begins from them even if the service is down.
+                                    saveToFile(save);
+                                }
                             }
                         }
+                    }
+                    catch (Exception)
+                    {
+                        // The server could not refresh the settings, so the file's values are used.
                     }
                     dict.Add("apiurl", apiurl);
                     dict.Add("deviceid", deviceid);

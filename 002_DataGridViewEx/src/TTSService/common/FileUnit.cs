@@ -64,7 +64,7 @@ namespace TTSService.common
                 string filepath = path + file;
                 if (File.Exists(filepath))
                 {
-                    FileStream fs = File.Open(filepath, FileMode.Open);
+                    FileStream fs = File.Open(filepath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     StreamReader reader = new StreamReader(fs);
                     content = reader.ReadToEnd();
                     reader.Close();

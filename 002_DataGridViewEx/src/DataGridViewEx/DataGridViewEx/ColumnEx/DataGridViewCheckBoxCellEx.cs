@@ -24,8 +24,8 @@ namespace DataGridViewEx.DataGridViewEx.ColumnEx
 
         protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
         {
-            // Only left clicks toggle the cell.
-            if (e.Button != MouseButtons.Left) return;
+            // Only left clicks toggle the cell, and none in a read-only grid.
+            if (e.Button != MouseButtons.Left || DataGridView.ReadOnly) return;
             Checked = !Checked;
             // The cell must be hosted in a DataGridViewEx; in any other grid this property is null
             // and the call throws.

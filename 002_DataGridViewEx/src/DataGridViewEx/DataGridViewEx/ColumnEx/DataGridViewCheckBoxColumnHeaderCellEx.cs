@@ -28,12 +28,13 @@ namespace DataGridViewEx.DataGridViewEx.ColumnEx
         }
 
         /// <summary>
-        /// A left click inside the box checks every row, or clears them all when all were checked.
+        /// A left click inside the box checks every row, or clears them all when all were checked;
+        /// in a read-only grid it changes nothing.
         /// The grid hands on its header clicks, since Mono calls no header cell's OnMouseClick.
         /// </summary>
         internal void OnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left && absRectangle.Contains(e.Location))
+            if (e.Button == MouseButtons.Left && !DataGridView.ReadOnly && absRectangle.Contains(e.Location))
             {
                 CheckedAllState = CheckedAllState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
                 ((DataGridViewEx)DataGridView).OnCheckAllCheckedChange(e.ColumnIndex, CheckedAllState == CheckState.Checked);
