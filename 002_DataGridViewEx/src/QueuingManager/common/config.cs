@@ -48,7 +48,8 @@ namespace QueuingManager.common
         /// <summary>
         /// Returns null when the file is missing or cannot be read. Otherwise all thirteen keys are
         /// present, though a value is null if its element is missing from the file. A failed web
-        /// request, a missing response key or a failed save leaves the values from the file in place.
+        /// request or a missing response key leaves the values from the file in place; a failed save
+        /// still returns the refreshed values.
         /// </summary>
         public static Dictionary<string, object> loadFromFile()
         {
@@ -128,7 +129,7 @@ namespace QueuingManager.common
                     }
                     catch (Exception)
                     {
-                        // The server could not refresh the settings, so the file's values are used.
+                        // The settings could not be refreshed or saved; the file is left as it was.
                     }
                     dict.Add("apiurl", apiurl);
                     dict.Add("deviceid", deviceid);
