@@ -10,7 +10,7 @@ namespace DataGridViewEx.DataGridViewEx.ColumnEx
         /// <summary>
         /// The box's place inside the cell, set at each paint, for the click.
         /// </summary>
-        private Rectangle absRectangle;
+        private Rectangle relRectangle;
 
         public CheckState CheckedAllState { get; set; }
 
@@ -23,7 +23,7 @@ namespace DataGridViewEx.DataGridViewEx.ColumnEx
             CheckBoxState state = CheckedAllState == CheckState.Checked ? CheckBoxState.CheckedNormal
                 : CheckedAllState == CheckState.Indeterminate ? CheckBoxState.MixedNormal : CheckBoxState.UncheckedNormal;
             Size size = CheckBoxRenderer.GetGlyphSize(graphics, state);
-            Rectangle rectangle = RectangleCommon.GetSmallRectOfRectangle(cellBounds, size, out absRectangle);
+            Rectangle rectangle = RectangleCommon.GetSmallRectOfRectangle(cellBounds, size, out relRectangle);
             CheckBoxRenderer.DrawCheckBox(graphics, rectangle.Location, state);
         }
 
@@ -34,7 +34,7 @@ namespace DataGridViewEx.DataGridViewEx.ColumnEx
         /// </summary>
         internal void OnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left && !DataGridView.ReadOnly && absRectangle.Contains(e.Location))
+            if (e.Button == MouseButtons.Left && !DataGridView.ReadOnly && relRectangle.Contains(e.Location))
             {
                 CheckedAllState = CheckedAllState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
                 ((DataGridViewEx)DataGridView).OnCheckAllCheckedChange(e.ColumnIndex, CheckedAllState == CheckState.Checked);
