@@ -68,8 +68,8 @@ namespace LEDService
             if (configdic == null){
                 DialogResult parameDialogResult = MessageBox.Show("取号队列服务参数未配置，请配置！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 if (parameDialogResult == DialogResult.OK){
-                    parames_Form pfrom = new parames_Form();
-                    ShowWindows_Click(pfrom);
+                    parames_Form parames = new parames_Form();
+                    ShowWindows_Click(parames);
                 }
             }
             else{
@@ -86,8 +86,8 @@ namespace LEDService
                     DialogResult parameDialogResult = MessageBox.Show("参数设置错误！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     if (parameDialogResult == DialogResult.OK)
                     {
-                        parames_Form pfrom = new parames_Form();
-                        ShowWindows_Click(pfrom);
+                        parames_Form parames = new parames_Form();
+                        ShowWindows_Click(parames);
                     }
                 } else { 
                     this.toolStripStatus_hallname.Text = configdic.ContainsKey("servicecentername") ? configdic["servicecentername"].ToString() : "";
@@ -394,15 +394,14 @@ namespace LEDService
                             var windowcode = windowitem.ContainsKey("windowcode") ? windowitem["windowcode"].ToString() : "";
 
                             //2.年度党费缴纳-012号请到3号窗口办理
-                            windowstateStr = speechtemplate.Replace("#{queueNo}", queueno).Replace("#{windowCode}", windowcode); ;
+                            windowstateStr = speechtemplate.Replace("#{queueNo}", queueno).Replace("#{windowCode}", windowcode);
 
                         } else if ( windowstate == 2 && queuestate == 3) {
 
                             // Gives, for example, "正在办理012" for queueno "012".
                             var queueno = windowitem.ContainsKey("queueno") ? windowitem["queueno"].ToString() : "";
 
-                            string windowstateStr2 =  String.Format("正在办理{0}", queueno);
-                            windowstateStr = windowstateStr2;
+                            windowstateStr = String.Format("正在办理{0}", queueno);
                         }
                         else if (windowstate == 3)
                         {
@@ -643,8 +642,8 @@ namespace LEDService
         //首页
         private void toolStripButton_home_Click(object sender, EventArgs e)
         {
-            home_Form demo = new home_Form();
-            ShowWindows_Click(demo);
+            home_Form home = new home_Form();
+            ShowWindows_Click(home);
         }
 
         //重置LED
