@@ -79,8 +79,8 @@ namespace QueuingManager.common
                     string url = apiurl + "Device/getById?id=" + deviceid;
                     try
                     {
-                        HttpRequestUtils HttpRequestUtils = new HttpRequestUtils();
-                        Dictionary<string, object> getFunctionDic = HttpRequestUtils.GetFunction(url);
+                        HttpRequestUtils httpRequest = new HttpRequestUtils();
+                        Dictionary<string, object> getFunctionDic = httpRequest.GetFunction(url);
                         // Only code 1 takes the server values. Any other code keeps the values from
                         // the file, and so does a failed request or a missing "code" key.
                         if (Convert.ToInt16(getFunctionDic["code"]) == 1)
