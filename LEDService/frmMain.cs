@@ -507,7 +507,7 @@ namespace LEDService
             Application.ExitThread();
         }
         //退出菜单---2-----
-        private void toolStripButton9_Click(object sender, EventArgs e){
+        private void toolStripButton_exit_Click(object sender, EventArgs e){
 
             Exit();
         }
@@ -589,7 +589,7 @@ namespace LEDService
         }
 
         //Led检查
-        private void toolStripButton_service_Click(object sender, EventArgs e)
+        private void toolStripButton_ledcheck_Click(object sender, EventArgs e)
         {
 
             // Clears the panel first, so earlier status messages and start-up times are lost. The
@@ -754,7 +754,7 @@ namespace LEDService
         }
 
         //清空面板
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolStripButton_clear_Click(object sender, EventArgs e)
         {
             lb_die_list.Items.Clear();
         }
@@ -811,11 +811,11 @@ namespace LEDService
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.toolStripButton_home = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton_parames = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton_service = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton_ledcheck = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton_demo = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton_resetled = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton9 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton_clear = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton_exit = new System.Windows.Forms.ToolStripButton();
             this.lbl_servicestate = new System.Windows.Forms.Label();
             this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.menuItem = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -996,11 +996,11 @@ namespace LEDService
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripButton_home,
             this.toolStripButton_parames,
-            this.toolStripButton_service,
+            this.toolStripButton_ledcheck,
             this.toolStripButton_demo,
             this.toolStripButton_resetled,
-            this.toolStripButton1,
-            this.toolStripButton9});
+            this.toolStripButton_clear,
+            this.toolStripButton_exit});
             this.toolStrip1.Location = new System.Drawing.Point(0, 25);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(919, 76);
@@ -1035,19 +1035,19 @@ namespace LEDService
             this.toolStripButton_parames.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripButton_parames.Click += new System.EventHandler(this.toolStripButton_parames_Click);
             // 
-            // toolStripButton_service
+            // toolStripButton_ledcheck
             // 
-            this.toolStripButton_service.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold);
-            this.toolStripButton_service.ForeColor = System.Drawing.Color.White;
-            this.toolStripButton_service.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton_service.Image")));
-            this.toolStripButton_service.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripButton_service.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton_service.Margin = new System.Windows.Forms.Padding(0, 1, 15, 2);
-            this.toolStripButton_service.Name = "toolStripButton_service";
-            this.toolStripButton_service.Size = new System.Drawing.Size(66, 73);
-            this.toolStripButton_service.Text = "Led检查";
-            this.toolStripButton_service.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton_service.Click += new System.EventHandler(this.toolStripButton_service_Click);
+            this.toolStripButton_ledcheck.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold);
+            this.toolStripButton_ledcheck.ForeColor = System.Drawing.Color.White;
+            this.toolStripButton_ledcheck.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton_ledcheck.Image")));
+            this.toolStripButton_ledcheck.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolStripButton_ledcheck.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButton_ledcheck.Margin = new System.Windows.Forms.Padding(0, 1, 15, 2);
+            this.toolStripButton_ledcheck.Name = "toolStripButton_ledcheck";
+            this.toolStripButton_ledcheck.Size = new System.Drawing.Size(66, 73);
+            this.toolStripButton_ledcheck.Text = "Led检查";
+            this.toolStripButton_ledcheck.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.toolStripButton_ledcheck.Click += new System.EventHandler(this.toolStripButton_ledcheck_Click);
             // 
             // toolStripButton_demo
             // 
@@ -1078,33 +1078,33 @@ namespace LEDService
             this.toolStripButton_resetled.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripButton_resetled.Click += new System.EventHandler(this.toolStripButton_resetled_Click);
             // 
-            // toolStripButton1
+            // toolStripButton_clear
             // 
-            this.toolStripButton1.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold);
-            this.toolStripButton1.ForeColor = System.Drawing.Color.White;
-            this.toolStripButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
-            this.toolStripButton1.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Margin = new System.Windows.Forms.Padding(0, 1, 15, 2);
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(69, 73);
-            this.toolStripButton1.Text = "清空面板";
-            this.toolStripButton1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton1.ToolTipText = "清空面板";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolStripButton_clear.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold);
+            this.toolStripButton_clear.ForeColor = System.Drawing.Color.White;
+            this.toolStripButton_clear.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton_clear.Image")));
+            this.toolStripButton_clear.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolStripButton_clear.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButton_clear.Margin = new System.Windows.Forms.Padding(0, 1, 15, 2);
+            this.toolStripButton_clear.Name = "toolStripButton_clear";
+            this.toolStripButton_clear.Size = new System.Drawing.Size(69, 73);
+            this.toolStripButton_clear.Text = "清空面板";
+            this.toolStripButton_clear.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.toolStripButton_clear.ToolTipText = "清空面板";
+            this.toolStripButton_clear.Click += new System.EventHandler(this.toolStripButton_clear_Click);
             // 
-            // toolStripButton9
+            // toolStripButton_exit
             // 
-            this.toolStripButton9.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold);
-            this.toolStripButton9.ForeColor = System.Drawing.Color.White;
-            this.toolStripButton9.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton9.Image")));
-            this.toolStripButton9.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripButton9.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton9.Name = "toolStripButton9";
-            this.toolStripButton9.Size = new System.Drawing.Size(54, 73);
-            this.toolStripButton9.Text = "退出";
-            this.toolStripButton9.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton9.Click += new System.EventHandler(this.toolStripButton9_Click);
+            this.toolStripButton_exit.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold);
+            this.toolStripButton_exit.ForeColor = System.Drawing.Color.White;
+            this.toolStripButton_exit.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton_exit.Image")));
+            this.toolStripButton_exit.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolStripButton_exit.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButton_exit.Name = "toolStripButton_exit";
+            this.toolStripButton_exit.Size = new System.Drawing.Size(54, 73);
+            this.toolStripButton_exit.Text = "退出";
+            this.toolStripButton_exit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.toolStripButton_exit.Click += new System.EventHandler(this.toolStripButton_exit_Click);
             // 
             // lbl_servicestate
             // 
@@ -1223,10 +1223,10 @@ namespace LEDService
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
         private System.Windows.Forms.ToolStripMenuItem menuMain_System_Exit;
         private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripButton toolStripButton9;
+        private System.Windows.Forms.ToolStripButton toolStripButton_exit;
         private System.Windows.Forms.ToolStripButton toolStripButton_demo;
         private System.Windows.Forms.Label lbl_servicestate;
-        private System.Windows.Forms.ToolStripButton toolStripButton_service;
+        private System.Windows.Forms.ToolStripButton toolStripButton_ledcheck;
         private System.Windows.Forms.ToolStripButton toolStripButton_parames;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_service;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_parames;
@@ -1242,6 +1242,6 @@ namespace LEDService
         private System.Windows.Forms.Timer timer_loaddata;
         private System.Windows.Forms.ListBox lb_die_list;
         private System.Windows.Forms.Timer timer_led_check;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton toolStripButton_clear;
     }
 }

@@ -184,11 +184,11 @@ namespace LEDService.Tests
             using (Hall hall = new Hall("1"))
             using (frmMain main = Started(hall))
             {
-                Click(main, "toolStripButton_service");
+                Click(main, "toolStripButton_ledcheck");
                 Assert.Equal(new[] { "LED编号：2窗口号：3号窗口" }, Panel(main));
 
                 Environment.SetEnvironmentVariable("LED_CARDS", "1,2");
-                Click(main, "toolStripButton_service");
+                Click(main, "toolStripButton_ledcheck");
                 Assert.Empty(Panel(main));
             }
         }
@@ -204,7 +204,7 @@ namespace LEDService.Tests
                 Click(main, "toolStripButton_resetled");
                 Assert.Equal(new[] { "LED 1" }, hall.Printed().Select(l => l.Substring(0, 5)).Distinct());
 
-                Click(main, "toolStripButton_service");
+                Click(main, "toolStripButton_ledcheck");
                 Click(main, "toolStripButton_resetled");
                 Assert.Contains("LED 2 (0,0 400x32) 3号窗口", hall.Printed());
             }
@@ -217,7 +217,7 @@ namespace LEDService.Tests
             using (frmMain main = Started(hall))
             {
                 Assert.NotEmpty(Panel(main));
-                Click(main, "toolStripButton1");
+                Click(main, "toolStripButton_clear");
                 Assert.Empty(Panel(main));
             }
         }
@@ -281,9 +281,9 @@ namespace LEDService.Tests
             {
                 hall.SaveSettings();
                 const string question = "控制面板关闭会影响大厅排队叫号系统正常运行，您确定继续关闭控制面板吗？";
-                Assert.False(Exits(hall, "Cancel", main => Click(main, "toolStripButton9")));
+                Assert.False(Exits(hall, "Cancel", main => Click(main, "toolStripButton_exit")));
                 Assert.Equal(new[] { question }, hall.Asked);
-                Assert.True(Exits(hall, "OK", main => Click(main, "toolStripButton9")));
+                Assert.True(Exits(hall, "OK", main => Click(main, "toolStripButton_exit")));
                 Assert.True(Exits(hall, "OK", main => Click(main, "menuItem_Exit")));
                 Assert.Equal(new[] { question }, hall.Asked);
                 Assert.False(Exits(hall, "Cancel", main => main.Close()));
